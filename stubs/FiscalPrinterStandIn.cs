@@ -15,7 +15,6 @@ namespace Stubs
         public readonly List<Tuple<string, object[]>> Journal = new List<Tuple<string, object[]>>();
         private readonly SortedDictionary<int, __MivolixFPControl> sinks = new SortedDictionary<int, __MivolixFPControl>();
         private int nextCookie;
-        private object[] criteria;
 
         public string LastCurrentFirmwareVersion { get; set; }
         public short LastCurrentFirmwareBuildNumber { get; set; }
@@ -79,7 +78,6 @@ namespace Stubs
 
         public short progLotteryParticipationCriteria(short dateDD, short dateMM, short dateYY, decimal lotteryThresholdAmount, short cashPaymentLotteryRule, short chequePaymentLotteryRule, short electronicPaymentLotteryRule, short ticketPaymentLotteryRule, short notPaidLotteryRule, short paymentDiscountLotteryRule, short personalTaxCodeLotteryRule, short businessTaxCodeLotteryRule, string spare)
         {
-            criteria = new object[] { lotteryThresholdAmount, cashPaymentLotteryRule, chequePaymentLotteryRule, electronicPaymentLotteryRule, ticketPaymentLotteryRule, notPaidLotteryRule, paymentDiscountLotteryRule, personalTaxCodeLotteryRule, businessTaxCodeLotteryRule };
             return Record("progLotteryParticipationCriteria", dateDD, dateMM, dateYY, lotteryThresholdAmount, cashPaymentLotteryRule, chequePaymentLotteryRule, electronicPaymentLotteryRule, ticketPaymentLotteryRule, notPaidLotteryRule, paymentDiscountLotteryRule, personalTaxCodeLotteryRule, businessTaxCodeLotteryRule, spare);
         }
 
@@ -90,17 +88,20 @@ namespace Stubs
 
         public short readLotteryParticipationCriteria(string requestType, string spare)
         {
-            if (criteria != null)
+            // The criteria reported are those of the last programming command the journal holds.
+            var programmed = Journal.FindLast(entry => entry.Item1 == "progLotteryParticipationCriteria");
+            if (programmed != null)
             {
-                LastLotteryThresholdAmount = (decimal)criteria[0];
-                LastCashPaymentLotteryRule = (short)criteria[1];
-                LastChequePaymentLotteryRule = (short)criteria[2];
-                LastElectronicPaymentLotteryRule = (short)criteria[3];
-                LastTicketPaymentLotteryRule = (short)criteria[4];
-                LastNotPaidPaymentLotteryRule = (short)criteria[5];
-                LastPayDiscountLotteryRule = (short)criteria[6];
-                LastPersonalTaxCodeLotteryRule = (short)criteria[7];
-                LastBusinessTaxCodeLotteryRule = (short)criteria[8];
+                object[] criteria = programmed.Item2;
+                LastLotteryThresholdAmount = (decimal)criteria[3];
+                LastCashPaymentLotteryRule = (short)criteria[4];
+                LastChequePaymentLotteryRule = (short)criteria[5];
+                LastElectronicPaymentLotteryRule = (short)criteria[6];
+                LastTicketPaymentLotteryRule = (short)criteria[7];
+                LastNotPaidPaymentLotteryRule = (short)criteria[8];
+                LastPayDiscountLotteryRule = (short)criteria[9];
+                LastPersonalTaxCodeLotteryRule = (short)criteria[10];
+                LastBusinessTaxCodeLotteryRule = (short)criteria[11];
             }
             return Record("readLotteryParticipationCriteria", requestType, spare);
         }
