@@ -11,7 +11,7 @@ namespace AxMelreRa
         private MelreRa._MivolixFPControl ocx;
         private AxMivolixFPControlEventMulticaster eventMulticaster;
         private AxHost.ConnectionPointCookie cookie;
-        private AxMelreRa.__MivolixFPControl_FPErrorEventHandler a;
+        private AxMelreRa.__MivolixFPControl_FPErrorEventHandler fpErrorHandlers;
 
         public AxMivolixFPControl() :
                 base("c807eabb-34b8-45a5-8153-1ea013140e76")
@@ -54,9 +54,9 @@ namespace AxMelreRa
 
         internal void RaiseOnFPError(object sender, __MivolixFPControl_FPErrorEvent e)
         {
-            if ((this.a != null))
+            if ((this.fpErrorHandlers != null))
             {
-                this.a(sender, e);
+                this.fpErrorHandlers(sender, e);
             }
         }
     }

@@ -356,14 +356,14 @@ namespace AxMelreRa
             {
                 // Delegate combination yields a new delegate; adding a null handler leaves the
                 // chain unchanged.
-                a += value;
+                fpErrorHandlers += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
                 // Removing a handler that was never added leaves the chain unchanged and does not
                 // throw.
-                a -= value;
+                fpErrorHandlers -= value;
             }
         }
 
