@@ -37,9 +37,7 @@ namespace MelreRa
         {
             IConnectionPoint pp;
             // Interface id passed to FindConnectionPoint to pick the control's event interface.
-            Guid guid = new Guid(new byte[] { 
-              0x53, 0xba, 0xac, 0x17, 0xf4, 110, 0xcc, 70, 0x9b, 0xa6, 11, 0xe9, 0x5b, 120, 190, 0xf2
-              });
+            Guid guid = typeof(__MivolixFPControl).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pp);
             this.m_ConnectionPoint = (IConnectionPoint)pp;
             this.m_aEventSinkHelpers = new ArrayList();
