@@ -39,7 +39,7 @@ namespace MelreRa
             // Interface id passed to FindConnectionPoint to pick the control's event interface.
             Guid guid = typeof(__MivolixFPControl).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pp);
-            this.m_ConnectionPoint = (IConnectionPoint)pp;
+            this.m_ConnectionPoint = pp;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
