@@ -4,13 +4,13 @@ using MelreRa;
 using Stubs;
 using Xunit;
 
-// Each job through the wrapper as a program joins it: the printer stand-in attached by the site stand-in.
-public class JobTests
+// Every command, setting and event through the wrapper as a program joins it: the printer stand-in attached by the site stand-in.
+public class AttachedTests
 {
     readonly FiscalPrinterStandIn printer = new FiscalPrinterStandIn();
     readonly AxMivolixFPControl control = new AxMivolixFPControl();
 
-    public JobTests()
+    public AttachedTests()
     {
         ActiveXSite.Attach(control, printer);
     }
@@ -22,7 +22,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J2_ValuesThePrinterReportsComeBack()
+    public void ValuesThePrinterReportsComeBack()
     {
         printer.LastCurrentFirmwareVersion = "7.1";
         printer.LastCurrentFirmwareBuildNumber = 42;
@@ -49,7 +49,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J3_SettingsAreReadBackAndTheTwoLicencesStaySeparate()
+    public void SettingsAreReadBackAndTheTwoLicencesStaySeparate()
     {
         control.contentReadingMultiMode = true;
         control.ExtendedLicenseLottery = "license-lottery";
@@ -64,7 +64,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J4_OfflineTransDetailsShortOverloadSendsTheZeroSpare()
+    public void OfflineTransDetailsShortOverloadSendsTheZeroSpare()
     {
         var code = (enum_EPS_TRANS_CODE_TYPE)2;
         Assert.Equal(0, control.sendElectronicPayOfflineTransDetails(1, 2, 3, 4, 5, 6, 7, 8.5m, code, "T"));
@@ -75,7 +75,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J5_DepartmentTotalsForAPeriod()
+    public void DepartmentTotalsForAPeriod()
     {
         Assert.Equal(0, control.opReadTotaleFinanziarioRepartoResi((enumEPS_PERIODO)1, 4));
         Assert.Equal(0, control.opReadTotaleFinanziarioRepartoAnnulli((enumEPS_PERIODO)2, 5));
@@ -85,7 +85,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J6_WebServerConfiguration()
+    public void WebServerConfiguration()
     {
         Assert.Equal(0, control.progWebServerConfigurationExt2("user", "password", 1, 2, "https://pos"));
 
@@ -95,7 +95,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J7_InstantLotteryActivationDate()
+    public void InstantLotteryActivationDate()
     {
         Assert.Equal(0, control.progInstantLotteryActivationDate(1, 2, 27));
         Assert.Equal(0, control.progInstantLotteryActivationDate(3, 4, 28, "S"));
@@ -109,7 +109,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J8_LotteryCriteriaComeBackEachInItsOwnPlace()
+    public void LotteryCriteriaComeBackEachInItsOwnPlace()
     {
         Assert.Equal(0, control.progLotteryParticipationCriteria(1, 2, 27, 9.5m, 11, 12, 13, 14, 15, 16, 17, 18));
         Assert.Equal(0, control.readLotteryParticipationCriteria("C"));
@@ -128,7 +128,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J9_AuthorizeSales()
+    public void AuthorizeSales()
     {
         Assert.Equal(0, control.authorizeSales(1, 20m));
         Assert.Equal(0, control.authorizeSales(2, 30m, "Coffee", (enumPAYMENT_TYPE)2, 3, (enumEPS_ALIGNLIGHT)1, "S"));
@@ -138,7 +138,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J10_EmissionModeAndEReceiptTransmissionStatus()
+    public void EmissionModeAndEReceiptTransmissionStatus()
     {
         Assert.Equal(0, control.readEmissionModeAndEReceiptTransmissionStatus(1, "TILL", 2, 3, 4, 5, "A"));
         Assert.Equal(0, control.readEmissionModeAndEReceiptTransmissionStatus(1, "TILL", 2, 3, 4, 5, "A", "S"));
@@ -148,7 +148,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J11_EReceiptCustomerDetails()
+    public void EReceiptCustomerDetails()
     {
         var type = (enum_EPS_EREC_CUSTOMER_ID_TYPE)2;
         Assert.Equal(0, control.SetEReceiptCustomerDetails(1, type, "ID"));
@@ -159,7 +159,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J12_DocumentEmissionMode()
+    public void DocumentEmissionMode()
     {
         var type = (enum_EPS_DOC_EMISSION_TYPES)2;
         var validity = (enum_EPS_DOC_EMISSION_VALIDITY)3;
@@ -171,7 +171,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J13_PrinterErrorsReachTheWrapperHandlers()
+    public void PrinterErrorsReachTheWrapperHandlers()
     {
         ActiveXSite.Advise(printer, new AxMivolixFPControlEventMulticaster(control), typeof(__MivolixFPControl));
         var seen = new List<string>();
@@ -192,7 +192,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J14_EachHandlerOnTheControlObjectHasItsOwnSink()
+    public void EachHandlerOnTheControlObjectHasItsOwnSink()
     {
         var events = ActiveXSite.EventProvider<__MivolixFPControl_Event>(printer);
         var seen = new List<string>();
